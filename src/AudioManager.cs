@@ -1,7 +1,9 @@
 using UnityEngine;
 public class AudioManager : MonoBehaviour
 {
-    // One source a sound, its clip named after the sound.
+    /// <summary>
+    /// One source a sound, its clip named after the sound.
+    /// </summary>
     public AudioSource[] sounds;
 
     public void Play(string name)

@@ -5,9 +5,9 @@ public class GameManager : MonoBehaviour
     public bool isStarted;
     public bool isTimeStarted;
 
-    // The play button calls it.
     public void StartGame()
     {
+        // The play button calls it.
         isStarted = true;
         isTimeStarted = true;
     }

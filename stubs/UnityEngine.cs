@@ -77,7 +77,6 @@ namespace UnityEngine
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
     }
 
-    // The game turns about z alone, so turning by the z angle is all the rotation needed.
     public class Transform : Component
     {
         public Transform parent;
@@ -91,6 +90,7 @@ namespace UnityEngine
 
         private static Vector3 Turn(Vector3 v, float degrees)
         {
+            // The game turns about z alone, so turning by the z angle is all the rotation needed.
             float cos = MathF.Cos(degrees * MathF.PI / 180), sin = MathF.Sin(degrees * MathF.PI / 180);
             return new Vector3(v.x * cos - v.y * sin, v.x * sin + v.y * cos, v.z);
         }
@@ -103,9 +103,9 @@ namespace UnityEngine
 
     public class MonoBehaviour : Component
     {
-        // Runs the routine through at once: there are no frames to wait for.
         public void StartCoroutine(IEnumerator routine)
         {
+            // Runs the routine through at once: there are no frames to wait for.
             while (routine.MoveNext())
             {
             }
@@ -193,9 +193,9 @@ namespace UnityEngine
     {
         public static bool Linecast(Vector3 start, Vector3 end, int layerMask) => GameObject.scene.Any(o => (layerMask & 1 << o.layer) != 0 && o.GetComponent<BoxCollider>() is BoxCollider box && Meets(start, end, o.transform.position, box.size));
 
-        // Clips the segment to the box's slab on each axis.
         private static bool Meets(Vector3 start, Vector3 end, Vector3 centre, Vector3 size)
         {
+            // Clips the segment to the box's slab on each axis.
             float enter = 0f, leave = 1f;
             for (int i = 0; i < 3; i++)
             {
