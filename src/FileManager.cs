@@ -3,13 +3,18 @@ using System.Xml.Serialization;
 using UnityEngine;
 public static class FileManager
 {
+    private static string FilePath
+    {
+        get { return Application.persistentDataPath + "/stats.xml"; }
+    }
+
     public static Stats GetStatsFromFile()
     {
-        if (!File.Exists(Application.persistentDataPath + "/stats.xml"))
+        if (!File.Exists(FilePath))
         {
             return new Stats();
         }
-        using (FileStream stream = File.OpenRead(Application.persistentDataPath + "/stats.xml"))
+        using (FileStream stream = File.OpenRead(FilePath))
         {
             return (Stats)new XmlSerializer(typeof(Stats)).Deserialize(stream);
         }
@@ -17,7 +22,7 @@ public static class FileManager
 
     public static void SaveStatsToFile(Stats stats)
     {
-        using (FileStream stream = File.Create(Application.persistentDataPath + "/stats.xml"))
+        using (FileStream stream = File.Create(FilePath))
         {
             new XmlSerializer(typeof(Stats)).Serialize(stream, stats);
         }

@@ -148,8 +148,7 @@ namespace UnityEngine
 
     public enum TouchPhase
     {
-        Began,
-        Ended
+        Began
     }
 
     public struct Touch
@@ -186,7 +185,7 @@ namespace UnityEngine
 
     public static class LayerMask
     {
-        public static int NameToLayer(string layerName) => Array.IndexOf(new[] { "Default", "TransparentFX", "Ignore Raycast", null, "Water", "UI", null, null, "Platform" }, layerName);
+        public static int NameToLayer(string layerName) => Array.IndexOf(new[] { "Default", "Platform" }, layerName);
     }
 
     public static class Physics
